@@ -1,0 +1,17 @@
+/*
+ * An empty component; its Start and Update hooks do nothing.
+ */
+using UnityEngine;
+
+public class NewBehaviourScript: MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}

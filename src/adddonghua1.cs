@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class adddonghua1 : MonoBehaviour {
+    public GameObject _camera;
+    // Use this for initialization
+    void Start()
+    {
+        _camera = GameObject.Find("Camera");
+    }
+
+    void Updata()
+    {
+
+    }
+    public void jiazai()
+    {
+        _camera.AddComponent<alldonghua>();
+    }
+}

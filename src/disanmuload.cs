@@ -1,0 +1,43 @@
+/*
+ * Loads prefabs from asset bundles packed in the Android APK's assets folder. HUA and RENWU each
+ * start the coroutine, which waits on the WWW request, instantiates the bundle's main asset under
+ * ImageTarget at local (500, 500, 500) with scale 0.6, and then unloads the bundle.
+ */
+using UnityEngine;
+using System.Collections;
+using UnityEngine.SceneManagement;
+using System.Collections.Generic;
+
+public class disanmuload : MonoBehaviour
+{
+    public string _StrPathURL;
+
+    void Awake()
+    {
+        _StrPathURL = "jar:file://" + Application.dataPath + "!/assets/";
+
+    }
+    public void HUA()
+    {
+        StartCoroutine(DownloadAssetBundles_jiazai(_StrPathURL + "hua.assetbundle"));
+    }
+    public void RENWU()
+    {
+        StartCoroutine(DownloadAssetBundles_jiazai(_StrPathURL + "disanmu.assetbundle"));
+    }
+
+    private IEnumerator DownloadAssetBundles_jiazai(string path)
+    {
+        WWW downloadAsset = new WWW(path);
+        yield return downloadAsset;
+        GameObject dropwater = (GameObject)Instantiate(downloadAsset.assetBundle.mainAsset);
+
+        dropwater.transform.parent = GameObject.Find("ImageTarget").transform;
+        dropwater.transform.localPosition = new Vector3(500, 500, 500);
+        dropwater.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        dropwater.transform.localScale = new Vector3(0.6f, 0.6f, 0.6f);
+
+        // Unload(false) releases the bundle but keeps the instance already created from it alive.
+        downloadAsset.assetBundle.Unload(false);
+    }
+}
