@@ -118,7 +118,7 @@ public class alldonghua : MonoBehaviour{
 
                     GameObject light = GameObject.Find("Directional Light");
                     _camera.AddComponent<alldisanmudonghua>();
-                    Destroy(light.GetComponent("alldonghua"));
+                    Destroy(this);
                     Destroy(GameObject.Find("星座女(Clone)"));
                     Destroy(GameObject.Find("星座男(Clone)"));
                     Destroy(GameObject.Find("第一幕(Clone)"));

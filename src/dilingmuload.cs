@@ -6,7 +6,7 @@ public class dilingmuload : MonoBehaviour {
 	public string _StrPathURL;
 	void Awake()
 	{
-		_StrPathURL = "jar:file://" + Application.persistentDataPath;
+		_StrPathURL = "file://" + Application.persistentDataPath + "/";
 
 	}
     public void LoadVirgo(){

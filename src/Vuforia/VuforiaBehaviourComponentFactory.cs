@@ -117,4 +117,45 @@ namespace Vuforia
 
         #endregion // PRIVATE_METHODS
     }
+
+    /// <summary>
+    /// Adds the concrete behaviour of this file for each abstract kind that Vuforia asks for.
+    /// </summary>
+    public class VuforiaBehaviourComponentFactory : IBehaviourComponentFactory
+    {
+        public BackgroundPlaneAbstractBehaviour AddBackgroundPlaneBehaviour(GameObject gameObject)
+        {
+            return gameObject.AddComponent<BackgroundPlaneBehaviour>();
+        }
+
+        public CloudRecoAbstractBehaviour AddCloudRecoBehaviour(GameObject gameObject)
+        {
+            return gameObject.AddComponent<CloudRecoBehaviour>();
+        }
+
+        public CylinderTargetAbstractBehaviour AddCylinderTargetBehaviour(GameObject gameObject)
+        {
+            return gameObject.AddComponent<CylinderTargetBehaviour>();
+        }
+
+        public DeviceTrackerAbstractBehaviour AddDeviceTrackerBehaviour(GameObject gameObject)
+        {
+            return gameObject.AddComponent<DeviceTrackerBehaviour>();
+        }
+
+        public DigitalEyewearAbstractBehaviour AddDigitalEyewearBehaviour(GameObject gameObject)
+        {
+            return gameObject.AddComponent<DigitalEyewearBehaviour>();
+        }
+
+        public HideExcessAreaAbstractBehaviour AddHideExcessAreaBehaviour(GameObject gameObject)
+        {
+            return gameObject.AddComponent<HideExcessAreaBehaviour>();
+        }
+
+        public ImageTargetAbstractBehaviour AddImageTargetBehaviour(GameObject gameObject)
+        {
+            return gameObject.AddComponent<ImageTargetBehaviour>();
+        }
+    }
 }

@@ -1,0 +1,45 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// One world a process: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>A fresh world for each test, with the asset paths set and quits counted.</summary>
+public abstract class World
+{
+    protected static int quits;
+
+    static World() { Application.quitting += () => quits++; }
+
+    protected World()
+    {
+        Host.Reset();
+        Story.SetPaths();
+        quits = 0;
+    }
+
+    /// <summary>The example's scene without its scripts: Camera and ImageTarget.</summary>
+    protected static GameObject Stage()
+    {
+        GameObject camera = new GameObject("Camera") { tag = "MainCamera" };
+        camera.transform.position = new Vector3(0, 0, -10);
+        camera.AddComponent<Camera>();
+        return new GameObject("ImageTarget");
+    }
+
+    /// <summary>A tappable object under ImageTarget.</summary>
+    protected static GameObject Piece(string name, float x, float y)
+    {
+        GameObject piece = new GameObject(name);
+        piece.transform.parent = GameObject.Find("ImageTarget").transform;
+        piece.transform.localPosition = new Vector3(x, y, 0);
+        piece.AddComponent<BoxCollider>();
+        return piece;
+    }
+
+    protected static void Near(Vector3 expected, Vector3 actual)
+    {
+        Assert.True((expected - actual).magnitude < 1e-3, $"({actual.x}, {actual.y}, {actual.z})");
+    }
+}
