@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -36,6 +38,23 @@ public abstract class World
         piece.transform.localPosition = new Vector3(x, y, 0);
         piece.AddComponent<BoxCollider>();
         return piece;
+    }
+
+    /// <summary>The names of ImageTarget's children, in the order they came.</summary>
+    protected static string[] Parked()
+    {
+        return GameObject.Find("ImageTarget").transform.Cast<Transform>().Select(t => t.gameObject.name).ToArray();
+    }
+
+    /// <summary>What the action prints.</summary>
+    protected static string Output(Action action)
+    {
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        try { action(); }
+        finally { Console.SetOut(console); }
+        return output.ToString();
     }
 
     protected static void Near(Vector3 expected, Vector3 actual)
