@@ -23,8 +23,9 @@ public static class Story
     /// <summary>Both loaders' URLs reach assets/: dataPath + "!/assets/" and persistentDataPath + "/".</summary>
     public static void SetPaths()
     {
-        Application.dataPath = Root();
-        Application.persistentDataPath = Path.Combine(Root(), "assets");
+        string root = Root();
+        Application.dataPath = root;
+        Application.persistentDataPath = Path.Combine(root, "assets");
     }
 
     public static void BuildScene()
@@ -34,11 +35,17 @@ public static class Story
         light.AddComponent<LoadAB>();
         light.AddComponent<alldonghua>();
         light.AddComponent<SendMessage66>();
+        Stage().AddComponent<ComponentFactoryStarterBehaviour>();
+    }
+
+    /// <summary>The AR stage: "Camera" (returned) and "ImageTarget", where the clones are parked.</summary>
+    public static GameObject Stage()
+    {
         GameObject camera = new GameObject("Camera") { tag = "MainCamera" };
         camera.transform.position = new Vector3(0, 0, -10);
         camera.AddComponent<Camera>();
-        camera.AddComponent<ComponentFactoryStarterBehaviour>();
         new GameObject("ImageTarget").AddComponent<ImageTargetBehaviour>();
+        return camera;
     }
 
     /// <summary>What lies under ImageTarget, active and within the camera's 100 units.</summary>

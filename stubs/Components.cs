@@ -35,7 +35,7 @@ namespace UnityEngine
         {
             hitInfo = new RaycastHit();
             float nearest = float.PositiveInfinity;
-            foreach (BoxCollider box in Host.scene.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<BoxCollider>())
+            foreach (BoxCollider box in Host.Active<BoxCollider>())
             {
                 float entry = Entry(ray, box.transform.position, box.transform.localScale);
                 if (entry <= maxDistance && entry < nearest)

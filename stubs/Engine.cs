@@ -41,7 +41,7 @@ namespace UnityEngine
 
         public static T FindObjectOfType<T>() where T : Object
         {
-            return Host.scene.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().FirstOrDefault();
+            return Host.Active<T>().FirstOrDefault();
         }
     }
 
@@ -273,6 +273,12 @@ namespace UnityEngine
             Time.time = 0;
             PlayerPrefs.values.Clear();
             SceneManagement.SceneManager.active = "";
+        }
+
+        /// <summary>The components of type T on the objects active in the scene.</summary>
+        internal static IEnumerable<T> Active<T>()
+        {
+            return scene.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>();
         }
 
         static bool Runs(MonoBehaviour script)

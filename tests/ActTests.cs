@@ -8,7 +8,7 @@ public class ActTests : World
     /// <summary>The stage and an object with these scripts: a loader and its starter.</summary>
     static GameObject Loader(params System.Type[] scripts)
     {
-        Stage();
+        Story.Stage();
         GameObject loader = new GameObject("Loader");
         foreach (System.Type script in scripts) loader.AddComponent(script);
         return loader;
@@ -83,7 +83,7 @@ public class ActTests : World
     [Fact]
     public void Act1ShowsTheStoryAndItsThirdTapLoadsScene2()
     {
-        Stage();
+        Story.Stage();
         foreach (string name in new[] { "1魔法阵", "Logo", "1小精灵", "1双鱼座上", "1处女座上", "1双鱼座下", "1处女座下", "1小人出现", "点击杯子", "smoke1", "smoke2" })
             new GameObject(name);
         Piece("beizi", 0, -2);
@@ -147,7 +147,7 @@ public class ActTests : World
     [Fact]
     public void Act3TapsLoadScene4AndNewscene3ShowsTheCloudsFirst()
     {
-        Stage();
+        Story.Stage();
         Piece("beizi", 0, -1);
         new GameObject("Scene").AddComponent<disanmu>();
         Host.Frame();
@@ -166,7 +166,7 @@ public class ActTests : World
         Assert.Equal("Scene4", Scene());
 
         Host.Reset();
-        Stage();
+        Story.Stage();
         foreach (string name in new[] { "AC拥抱", "BG银杏树", "TM晨曦", "云朵" }) new GameObject(name);
         Piece("beizi", 0, -1);
         new GameObject("Scene").AddComponent<newscene3>();
@@ -203,7 +203,7 @@ public class ActTests : World
         Assert.Equal(1, quits);
 
         Host.Reset();
-        Stage();
+        Story.Stage();
         string[] tags = { "diudongxi", "tishi", "text", "aixinpen", "xinfeng", "xinzhi" };
         for (int i = 0; i < tags.Length; i++) Piece(tags[i], i, 2).tag = tags[i];
         Piece("beizi", 0, -2);

@@ -113,7 +113,7 @@ public class EffectsTests : World
         PlayerPrefs.SetString("firstXZnan", "Virgoman.assetbundle");
         Assert.Same(textures[1], Dressed().material.mainTexture);
 
-        Stage();
+        Story.Stage();
         GameObject vase = Piece("vase", 0, 0);
         Animation animation = vase.AddComponent<Animation>();
         vase.AddComponent<ClickPlayAnimation>();

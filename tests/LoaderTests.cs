@@ -8,7 +8,7 @@ public class LoaderTests : World
     [Fact]
     public void EachPackedLoaderParksItsClonesUnderImageTarget()
     {
-        Stage();
+        Story.Stage();
         GameObject loaders = new GameObject("Loaders");
         diyimuload first = loaders.AddComponent<diyimuload>();
         first.LoadVirgo();

@@ -71,7 +71,7 @@ public class PicksTests : World
     [Fact]
     public void EachPlaySceneLoadsItsDefaultsAndTheLastLoadCallsFindAllThing()
     {
-        Stage();
+        Story.Stage();
         GameObject light = new GameObject("Directional Light");
         LoadAB load = light.AddComponent<LoadAB>();
         light.AddComponent<alldonghua>();

@@ -21,15 +21,6 @@ public abstract class World
         quits = 0;
     }
 
-    /// <summary>The example's scene without its scripts: Camera and ImageTarget.</summary>
-    protected static GameObject Stage()
-    {
-        GameObject camera = new GameObject("Camera") { tag = "MainCamera" };
-        camera.transform.position = new Vector3(0, 0, -10);
-        camera.AddComponent<Camera>();
-        return new GameObject("ImageTarget");
-    }
-
     /// <summary>A tappable object under ImageTarget.</summary>
     protected static GameObject Piece(string name, float x, float y)
     {
