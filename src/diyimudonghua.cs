@@ -162,5 +162,6 @@ public class diyimudonghua : MonoBehaviour
         XJL.SetActive(false);
         XR.SetActive(false);
         smoke2.SetActive(false);
+        ThirdTouchCup = true;
     }
 }

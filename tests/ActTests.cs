@@ -97,6 +97,8 @@ public class ActTests : World
         Shows("smoke1", "smoke2");
         Host.Run(3.6f);
         Assert.Null(GameObject.Find("1双鱼座上"));
+        Tap("beizi");
+        Assert.Equal("scene2", Scene());
 
         Host.Reset();
         GameObject loader = Loader(typeof(diyimuload), typeof(zaidiyimujia));
