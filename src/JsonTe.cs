@@ -29,6 +29,7 @@ public class JsonTe : MonoBehaviour
         if (str == string.Empty)
         {
             Debug.Log("我没有接受到android端的消息！No Message!!!");
+            return;
         }
         else
         {

@@ -42,9 +42,8 @@ public class Raypickpick : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // GetMouseButton is true on every frame the button is held, so one press can cast many
-        // rays. Hiding diu keeps it from being hit again, because inactive colliders are not hit.
-        if (Input.GetMouseButton(0))
+        // GetMouseButtonDown is true only on the frame of the press, so one press casts one ray.
+        if (Input.GetMouseButtonDown(0))
         {
 
             //Input.mousePosition : 屏幕点击坐标位置

@@ -60,12 +60,12 @@ public class diermuziyuandonghua : MonoBehaviour
             _ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             if (Physics.Raycast(_ray, out objhit, 100))
             {
-                diaoxia.AddComponent<diaoshuili>();
                 GameObject hitobj = objhit.collider.gameObject;
                 Debug.DrawLine(_ray.origin, objhit.point, Color.red, 0.5f);
                 Debug.Log("Hit objname:" + hitobj.name + "Hit objlayer:" + hitobj.layer);
                 if (hitobj.name == "beizi" && FirstTouchCup)
                 {
+                    diaoxia.AddComponent<diaoshuili>();
                     FirstTouchCup = false;
                     diaoxia.SetActive(true);
                     dianji.SetActive(false);

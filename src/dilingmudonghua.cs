@@ -72,7 +72,7 @@ public class dilingmudonghua : MonoBehaviour
                 GameObject obj = objhit.collider.gameObject;
                 Debug.DrawLine(_ray.origin, objhit.point, Color.red, 0.5f);
                 Debug.Log("Hit objname:" + obj.name + "Hit objlayer:" + obj.layer);
-                if (obj.name == "beizi")
+                if (obj.name == "beizi" && dianji.activeSelf)
                 {
                     //第一幕魔法阵转动
                     MFZ.SetActive(true);

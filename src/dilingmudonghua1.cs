@@ -62,7 +62,7 @@ public class dilingmudonghua1 : MonoBehaviour {
 				Debug.DrawLine(_ray.origin,objhit.point,Color.red, 0.5f);
 				Debug.Log("Hit objname:" + hit.name + "Hit objlayer:" + hit.layer);
 				//?如果射线击中了指定的物体
-				if(hit.name == "beizi")
+				if(hit.name == "beizi" && dianji.activeSelf)
 				{
 					MFZ.SetActive(true);
 					dianji.SetActive(false);

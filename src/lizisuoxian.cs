@@ -32,12 +32,12 @@ public class lizisuoxian : MonoBehaviour
         ParticleSystem[] systems = gameObject.GetComponentsInChildren<ParticleSystem>();
         foreach (ParticleSystem system in systems)
         {
-            system.startSize = initialSizes[i++] * gameObject.transform.localScale.magnitude;
+            system.startSize = initialSizes[i++] * ScaleSize;
             ParticleSystemRenderer renderer = system.GetComponent<ParticleSystemRenderer>();
             if (renderer)
             {
-                renderer.lengthScale = initialSizes[i++] * gameObject.transform.localScale.magnitude;
-                renderer.velocityScale = initialSizes[i++] * gameObject.transform.localScale.magnitude;
+                renderer.lengthScale = initialSizes[i++] * ScaleSize;
+                renderer.velocityScale = initialSizes[i++] * ScaleSize;
             }
         }
     }

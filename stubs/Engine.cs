@@ -255,13 +255,17 @@ namespace UnityEngine
             for (int i = (int)Math.Round(seconds / Time.deltaTime); i > 0; i--) Frame();
         }
 
-        /// <summary>A click at a screen point, held for one frame.</summary>
-        public static void Click(Vector3 screenPoint)
+        /// <summary>A click at a screen point: pressed on the first frame, held for the given number of frames.</summary>
+        public static void Click(Vector3 screenPoint, int frames = 1)
         {
             Input.mousePosition = screenPoint;
-            Input.clicked = true;
-            Frame();
-            Input.clicked = false;
+            Input.clicked = Input.held = true;
+            for (; frames > 0; frames--)
+            {
+                Frame();
+                Input.clicked = false;
+            }
+            Input.held = false;
         }
 
         public static void Reset()

@@ -30,14 +30,14 @@ namespace UnityEngine
     /// <summary>The host's clicks; there are no touches.</summary>
     public static class Input
     {
-        internal static bool clicked;
+        internal static bool clicked, held;
         public static Vector3 mousePosition { get; internal set; }
         public static Touch[] touches { get { return new Touch[0]; } }
         public static int touchCount { get { return 0; } }
 
         public static bool GetMouseButtonDown(int button) { return clicked && button == 0; }
 
-        public static bool GetMouseButton(int button) { return clicked && button == 0; }
+        public static bool GetMouseButton(int button) { return held && button == 0; }
 
         public static Touch GetTouch(int index) { return touches[index]; }
     }

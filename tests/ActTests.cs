@@ -65,8 +65,10 @@ public class ActTests : World
             Host.Run(2);
             Assert.Null(GameObject.Find("Logo"));
             Shows("1小精灵");
+            Tap("beizi");
             Host.Run(2.3f);
             Shows("女上", "男上");
+            Assert.Null(GameObject.Find("Logo"));
             Host.Run(1.3f);
             Shows("女下", "男下");
             Host.Run(1.2f);
@@ -141,6 +143,7 @@ public class ActTests : World
         Host.Run(5);
         Tap("beizi");
         Assert.Equal("", Scene());
+        Assert.Single(GameObject.Find("Camera").GetComponent<diermuziyuandonghua>().diaoxia.GetComponentsInChildren<diaoshuili>());
         Host.Run(7.1f);
         Tap("beizi");
         Assert.Equal("scene3", Scene());
@@ -208,6 +211,7 @@ public class ActTests : World
         Story.Stage();
         string[] tags = { "diudongxi", "tishi", "text", "aixinpen", "xinfeng", "xinzhi" };
         for (int i = 0; i < tags.Length; i++) Piece(tags[i], i, 2).tag = tags[i];
+        GameObject.Find("xinzhi").transform.localPosition = new Vector3(4, 2, -1);
         Piece("beizi", 0, -2);
         Raypickpick pick = new GameObject("Scene").AddComponent<Raypickpick>();
         pick.diudongxi = new GameObject("纸团");
@@ -220,7 +224,9 @@ public class ActTests : World
         Shows("aixinpen");
         Assert.Null(GameObject.Find("xinfeng"));
         Host.Run(2);
-        Tap("xinfeng");
+        Host.Click(new Vector3(4, 2, 0), 2);
+        Shows("xinzhi");
+        Assert.False(pick.FirstTouchCup);
         Tap("xinzhi");
         Assert.Equal(1, quits);
         Tap("beizi");

@@ -94,10 +94,9 @@ public class EffectsTests : World
         trail.velocityScale = 3;
         pot.AddComponent<lizisuoxian>().ScaleSize = 2;
         Host.Frame();
-        float magnitude = new Vector3(2, 2, 2).magnitude;
-        Assert.Equal(magnitude, system.startSize, 4);
-        Assert.Equal(2 * magnitude, trail.lengthScale, 4);
-        Assert.Equal(3 * magnitude, trail.velocityScale, 4);
+        Assert.Equal(2, system.startSize);
+        Assert.Equal(4, trail.lengthScale);
+        Assert.Equal(6, trail.velocityScale);
 
         Texture[] textures = Enumerable.Range(0, 8).Select(i => new Texture()).ToArray();
         Renderer Dressed()
