@@ -23,12 +23,12 @@ public class dilingmuload : MonoBehaviour {
 	{
 		WWW downloadAsset = new WWW (path);
 		yield return downloadAsset;
-		GameObject dropwater = (GameObject)Instantiate(downloadAsset.assetBundle.mainAsset);
+		GameObject downAB = (GameObject)Instantiate(downloadAsset.assetBundle.mainAsset);
 
-		dropwater.transform.parent = GameObject.Find("ImageTarget").transform;
-		dropwater.transform.localPosition = new Vector3(0,0,0);
-		dropwater.transform.localRotation = Quaternion.Euler (0, 0, 0);
-		dropwater.transform.localScale = new Vector3(1,1,1);
+		downAB.transform.parent = GameObject.Find("ImageTarget").transform;
+		downAB.transform.localPosition = new Vector3(0,0,0);
+		downAB.transform.localRotation = Quaternion.Euler (0, 0, 0);
+		downAB.transform.localScale = new Vector3(1,1,1);
 		downloadAsset.assetBundle.Unload(false);
 	}
 }

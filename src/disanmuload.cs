@@ -30,12 +30,12 @@ public class disanmuload : MonoBehaviour
     {
         WWW downloadAsset = new WWW(path);
         yield return downloadAsset;
-        GameObject dropwater = (GameObject)Instantiate(downloadAsset.assetBundle.mainAsset);
+        GameObject downAB = (GameObject)Instantiate(downloadAsset.assetBundle.mainAsset);
 
-        dropwater.transform.parent = GameObject.Find("ImageTarget").transform;
-        dropwater.transform.localPosition = new Vector3(500, 500, 500);
-        dropwater.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        dropwater.transform.localScale = new Vector3(0.6f, 0.6f, 0.6f);
+        downAB.transform.parent = GameObject.Find("ImageTarget").transform;
+        downAB.transform.localPosition = new Vector3(500, 500, 500);
+        downAB.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        downAB.transform.localScale = new Vector3(0.6f, 0.6f, 0.6f);
 
         // Unload(false) releases the bundle but keeps the instance already created from it alive.
         downloadAsset.assetBundle.Unload(false);

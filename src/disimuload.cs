@@ -29,14 +29,14 @@ public class disimuload : MonoBehaviour
     {
         WWW downloadAsset = new WWW(path);
         yield return downloadAsset;
-        GameObject dropwater = (GameObject)Instantiate(downloadAsset.assetBundle.mainAsset);
+        GameObject downAB = (GameObject)Instantiate(downloadAsset.assetBundle.mainAsset);
 
         // An active object named ImageTarget must exist when the load finishes, or Find returns
         // null and this line throws.
-        dropwater.transform.parent = GameObject.Find("ImageTarget").transform;
-        dropwater.transform.localPosition = new Vector3(500, 500, 500);
-        dropwater.transform.localRotation = Quaternion.Euler(0, 0, 0);
-        dropwater.transform.localScale = new Vector3(0.6f, 0.6f, 0.6f);
+        downAB.transform.parent = GameObject.Find("ImageTarget").transform;
+        downAB.transform.localPosition = new Vector3(500, 500, 500);
+        downAB.transform.localRotation = Quaternion.Euler(0, 0, 0);
+        downAB.transform.localScale = new Vector3(0.6f, 0.6f, 0.6f);
 
         // Unload(false) frees the bundle but leaves the instantiated object in place.
         downloadAsset.assetBundle.Unload(false);

@@ -46,10 +46,10 @@ public class loadAB : MonoBehaviour {
     {
         WWW downloadAsset = new WWW (path);
         yield return downloadAsset;
-        GameObject dropwater = (GameObject)Instantiate(downloadAsset.assetBundle.mainAsset);
+        GameObject downAB = (GameObject)Instantiate(downloadAsset.assetBundle.mainAsset);
 
-        dropwater.transform.parent = GameObject.Find("ImageTarget").transform;
-        dropwater.transform.localPosition = new Vector3(500,500,500);
+        downAB.transform.parent = GameObject.Find("ImageTarget").transform;
+        downAB.transform.localPosition = new Vector3(500,500,500);
         downloadAsset.assetBundle.Unload(false);
     }
 }
