@@ -90,7 +90,7 @@ public class LoadAB : MonoBehaviour {
     public void PlaySceneAll()
     {
         Debug.Log("我开始读取并且加载全部文件了！");
-        Debug.Log(("unity接受到的路径"+ _StrPathURL));
+        Debug.Log("unity接受到的路径"+ _StrPathURL);
         // Nine bundles: three fixed files plus six chosen or default ones.
         totalCount = 9;
         mfirstXZnan = PlayerPrefs.GetString("firstXZnan", "Piscesman.assetbundle");

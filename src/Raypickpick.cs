@@ -60,7 +60,7 @@ public class Raypickpick : MonoBehaviour
                         diu.SetActive(false);
                         tishi.SetActive(false);
                         // Spawned at a fixed world position, not relative to the image target.
-                        GameObject diudong = (GameObject)Instantiate(diudongxi, new Vector3(-2, 1, 1.6f), Quaternion.identity); //加载的位置
+                        Instantiate(diudongxi, new Vector3(-2, 1, 1.6f), Quaternion.identity); //加载的位置
                         StartCoroutine(WaitAndPrint1(14f));
                         StartCoroutine(WaitAndPrint2(16f));
                     }

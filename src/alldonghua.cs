@@ -116,7 +116,6 @@ public class alldonghua : MonoBehaviour{
                 if (hit.name == "beizi" && ThirdTouchCup)
                 {
 
-                    GameObject light = GameObject.Find("Directional Light");
                     _camera.AddComponent<alldisanmudonghua>();
                     Destroy(this);
                     Destroy(GameObject.Find("星座女(Clone)"));
