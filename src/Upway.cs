@@ -17,6 +17,6 @@ public class Upway : MonoBehaviour {
 	void Update () {
         float step = speed * Time.deltaTime;
         //移动
-        this.gameObject.transform.localPosition = Vector3.MoveTowards(this.gameObject.transform.localPosition, new Vector3(-1.2f, -0f, 1.5f), step);
+        this.gameObject.transform.localPosition = Vector3.MoveTowards(this.gameObject.transform.localPosition, new Vector3(-1.2f, 0f, 1.5f), step);
     }
 }

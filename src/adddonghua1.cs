@@ -8,7 +8,7 @@ public class adddonghua1 : MonoBehaviour {
         _camera = GameObject.Find("Camera");
     }
 
-    void Updata()
+    void Update()
     {
 
     }

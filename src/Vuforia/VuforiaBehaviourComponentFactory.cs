@@ -48,11 +48,11 @@ namespace Vuforia
         {
             get
             {
-                if (DigitalEyewearBehaviour.mDigitalEyewearBehaviour == null)
+                if (mDigitalEyewearBehaviour == null)
                 {
-                    DigitalEyewearBehaviour.mDigitalEyewearBehaviour = FindObjectOfType<DigitalEyewearBehaviour>();
+                    mDigitalEyewearBehaviour = FindObjectOfType<DigitalEyewearBehaviour>();
                 }
-                return DigitalEyewearBehaviour.mDigitalEyewearBehaviour;
+                return mDigitalEyewearBehaviour;
             }
         }
     }
