@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>Jobs 6 to 11: the per-act story scripts, each from its own start.</summary>
+/// <summary>The per-act story scripts, each from its own start.</summary>
 public class ActTests : World
 {
     /// <summary>The stage and an object with these scripts: a loader and its starter.</summary>

@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 12 to 15: buttons, fades, motions and the other effects.</summary>
+/// <summary>Buttons, fades, motions and the other effects.</summary>
 public class EffectsTests : World
 {
     [Fact]

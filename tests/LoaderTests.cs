@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 4: the loaders of the bundles packed in the app, and dilingmuload's persistent ones.</summary>
+/// <summary>The loaders of the bundles packed in the app, and dilingmuload's persistent ones.</summary>
 public class LoaderTests : World
 {
     [Fact]

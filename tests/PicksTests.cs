@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 3: the picks from the Android side, stored, then loaded by LoadAB.</summary>
+/// <summary>The picks from the Android side, stored, then loaded by LoadAB.</summary>
 public class PicksTests : World
 {
     [Fact]

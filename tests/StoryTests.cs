@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 5: the all-in-one story, from the Android message to the quit.</summary>
+/// <summary>The all-in-one story, from the Android message to the quit.</summary>
 public class StoryTests : World
 {
     [Fact]
