@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class JianBian : MonoBehaviour {
 	private GameObject Myobj;
-	private float a;
+	private float r;
+	private float g;
 	private float b;
-	private float c;
 	// Use this for initialization
 	void Start () {
 		Myobj = this.gameObject;
-		a = Myobj.GetComponent<Renderer>().material.color.r;
-		b = Myobj.GetComponent<Renderer>().material.color.g;
-		c = Myobj.GetComponent<Renderer>().material.color.b;
+		r = Myobj.GetComponent<Renderer>().material.color.r;
+		g = Myobj.GetComponent<Renderer>().material.color.g;
+		b = Myobj.GetComponent<Renderer>().material.color.b;
 	}
 	public float m;
 	private float radian;
@@ -22,7 +22,7 @@ public class JianBian : MonoBehaviour {
 		radian += perRadian;
 		m = Mathf.Sin (radian)*radius;
 		if (m >= 0&&FirstBlack) {
-			Myobj.GetComponent<Renderer>().material.color = new Color (a, b, c, m);
+			Myobj.GetComponent<Renderer>().material.color = new Color (r, g, b, m);
 		}
 		if (m < 0) {
 			FirstBlack = false;

@@ -17,9 +17,9 @@ public class smokemove : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        float speed = 4 * Time.deltaTime;
+        float step = 4 * Time.deltaTime;
 
-        gameObject.transform.localPosition = Vector3.MoveTowards(gameObject.transform.localPosition, new Vector3(0, 13, 0), speed);
+        gameObject.transform.localPosition = Vector3.MoveTowards(gameObject.transform.localPosition, new Vector3(0, 13, 0), step);
 
     }
 }
